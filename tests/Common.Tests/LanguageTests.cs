@@ -71,6 +71,21 @@ public class LanguageTests
     // -------------------------------------------------------------------
 
     [Fact]
+    public void Indexer_TranslatesNamesAndGivesErrorStringForNoText()
+    {
+        Language.SetCulture("sv-SE");
+
+        Assert.Equal("General Error", Language.Instance["ID_00001"]);
+        Assert.Equal("The selected document is not supposed to be worked on.\nThe document has been locked for editing by %0.\n"
+            + "If you need this document, please contact the person who locked it <MAILTO:%1>.\n\nContinue opening document?",
+            Language.Instance["ID_00029"]);
+        Assert.Equal("<Language>", Language.Instance["ID_98031"]);
+        Assert.Equal("<Language>", Language.Instance["NoSuchName"]);
+    }
+
+    // -------------------------------------------------------------------
+
+    [Fact]
     public void IsChecked_SelectsCultureAndNotifiesEachSibling()
     {
         Language.SetCulture("en-US");
