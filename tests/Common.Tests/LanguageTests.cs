@@ -104,6 +104,11 @@ public class LanguageTests
         Assert.False(global.IsCurrent);
         Assert.False(global.IsChecked);
         Assert.Equal(new (object, string)[] { (global, "IsChecked"), (swedish, "IsChecked"), (swedish, "IsChecked") }, raised);
+
+        // A two-way radio binding writes false to the item that was checked before.
+        global.IsChecked = false;
+
+        Assert.Equal("sv-SE", Language.Instance.Culture);
     }
 
     // -------------------------------------------------------------------

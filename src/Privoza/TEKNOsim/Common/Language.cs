@@ -248,9 +248,12 @@ namespace Privoza.TEKNOsim.Common
             }
             set
             {
-                // The assigned value is never read, so any set, even to false, selects this item's
-                // culture.
-                Language.SetCulture(Culture);
+                // Only true selects this item's culture; false, written to the item that was
+                // checked before, leaves the user's choice alone.
+                if (value)
+                {
+                    Language.SetCulture(Culture);
+                }
 
                 if (PropertyChanged != null)
                 {
