@@ -110,16 +110,16 @@ namespace Privoza.TEKNOsim.Common
             {
                 // Without a culture argument GetString uses CurrentUICulture, which is why the
                 // Culture setter sets both thread cultures.
-                string tranlastion = Properties.Resources.ResourceManager.GetString(name);
+                string translation = Properties.Resources.ResourceManager.GetString(name);
 
-                if (tranlastion.IsEmpty())
+                if (translation.IsEmpty())
                 {
                     return "<Language>";
                 }
 
                 // Resources hold line breaks as a backslash followed by n or r, which are turned
                 // into real control characters here.
-                return tranlastion.Replace("\\n", "\n").Replace("\\r", "\r");
+                return translation.Replace("\\n", "\n").Replace("\\r", "\r");
             }
         }
 
